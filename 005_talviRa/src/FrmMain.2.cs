@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using System.Drawing;
-using Model;
-using DataAccessLayer;
 using System.ComponentModel;
 using System.Resources;
 using Common;

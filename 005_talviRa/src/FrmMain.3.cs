@@ -4,14 +4,12 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using DataAccessLayer;
 using Common;
 using CustomControls;
 using System.Xml.XPath;
 using System.Security.AccessControl;
 using System.Configuration.Install;
 
-using Model;
 namespace talviRa
 {
 	public partial class FrmMain : Form

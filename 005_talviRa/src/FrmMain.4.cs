@@ -11,9 +11,7 @@ using System.Net.Sockets;
 using System.IO;
 using System.Xml;
 using CustomControls;
-using DataAccessLayer;
 using Common;
-using Model;
 
 namespace talviRa
 {
@@ -224,7 +222,6 @@ namespace talviRa
         }
 
         //treemenu
-        private string _tmpNodeText;
         private void treeViewList_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             if (e.Node.Parent.Tag.Equals("0199"))

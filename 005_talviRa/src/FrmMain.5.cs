@@ -11,8 +11,6 @@ namespace talviRa
     using System.Windows.Forms;
     using AxWMPLib;
     using Common;
-    using DataAccessLayer;
-    using Model;
     using WMPLib;
 
     public partial class FrmMain : Form
@@ -115,7 +113,6 @@ namespace talviRa
 
             if (customList != null)
             {
-                menuItemAddCustom.DropDown = null;
 
                 ContextMenuStrip cms = new ContextMenuStrip();
 

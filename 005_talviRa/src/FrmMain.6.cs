@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using Common;
-using DataAccessLayer;
 using System.Resources;
 using System.Configuration.Install;
 using WMPLib;

@@ -4,9 +4,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Common;
 using CustomControls;
-using DataAccessLayer;
-using DataAccessLayer.DataSet;
-using Model;
 using WMPLib;
 
 namespace talviRa

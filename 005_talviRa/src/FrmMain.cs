@@ -11,9 +11,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DataAccessLayer;
 using Microsoft.Win32;
-using Model;
 using CustomControls;
 using Common;
 

@@ -65,14 +65,14 @@ namespace talviRa
             string[] sourcePaths_1, sourcePaths_2;
             for (int i = 0; i < sourcePaths.Length; i++)
             {
-                sourcePaths_1 = sourcePaths[i].Split('\\');
+                sourcePaths_1 = sourcePaths[i].Split('\\', '/');
                 File.Copy(sourcePaths[i], objPath + "\\" + sourcePaths_1[sourcePaths_1.Length - 1], true);
             }
 
             sourcePaths_2 = Directory.GetDirectories(sourcePath);
             for (int i = 0; i < sourcePaths_2.Length; i++)
             {
-                string[] temp = sourcePaths_2[i].Split('\\');
+                string[] temp = sourcePaths_2[i].Split('\\', '/');
                 CopyFile(sourcePaths_2[i], objPath + "\\" + temp[temp.Length - 1]);
             }
         }

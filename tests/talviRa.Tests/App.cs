@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using talviRa;
+
+namespace talviRa.Tests
+{
+    /// <summary>
+    /// Installs the shipped data through the InstallUtil stand-in and drives FrmMain through its own handlers.
+    /// </summary>
+    internal static class App
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static readonly string BuildDir = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>Installs the build's data folder and UpdateList.xml anew into the data dir.</summary>
+        public static void Install()
+        {
+            Assert0(InstallUtil.Program.Main(new[] { "/InstallDir=" + BuildDir, Path.Combine(BuildDir, "talviRa.exe") }));
+            // DALRadios keeps the library of the data it read first; the next FrmMain reads it again
+            object cache = typeof(DALRadios).GetField("_dsRadio", Any).GetValue(null);
+            if (cache != null)
+            {
+                ((System.Data.DataSet)cache).Tables.Clear();
+            }
+        }
+
+        public static void Uninstall()
+        {
+            Assert0(InstallUtil.Program.Main(new[] { "/u", Path.Combine(BuildDir, "talviRa.exe") }));
+        }
+
+        private static void Assert0(int code)
+        {
+            if (code != 0)
+            {
+                throw new InvalidOperationException("InstallUtil exited " + code);
+            }
+        }
+
+        public static string DataFile(string name)
+        {
+            return Path.Combine(Constants.CURRENT_DATA_DIR, "data", name);
+        }
+
+        /// <summary>Sets a setting of app.Default, as a saved user.config would.</summary>
+        public static void Setting(string name, object value)
+        {
+            object settings = Type.GetType("talviRa.app, talviRa").GetProperty("Default", Any).GetValue(null);
+            settings.GetType().GetProperty(name).SetValue(settings, value);
+        }
+
+        public static object Setting(string name)
+        {
+            object settings = Type.GetType("talviRa.app, talviRa").GetProperty("Default", Any).GetValue(null);
+            return settings.GetType().GetProperty(name).GetValue(settings);
+        }
+
+        /// <summary>A freshly installed main window, shown and loaded.</summary>
+        public static FrmMain Start(string radiolistId = "0101")
+        {
+            Install();
+            Setting("radiolistId", radiolistId);
+            FrmMain form = new FrmMain();
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Any).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetMethod(name, Any).Invoke(target is Type ? null : target, args);
+        }
+
+        /// <summary>Raises an event handler of the form as the control would.</summary>
+        public static void Handle(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+
+        public static DataGridView Grid(FrmMain form)
+        {
+            return Field<DataGridView>(form, "dataGridViewMain");
+        }
+
+        /// <summary>Values of one column over the rows, in order.</summary>
+        public static string[] Column(FrmMain form, string column, bool visibleOnly = false)
+        {
+            DataGridView grid = Grid(form);
+            System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (!visibleOnly || row.Visible)
+                {
+                    values.Add(Convert.ToString(row.Cells[column].Value));
+                }
+            }
+            return values.ToArray();
+        }
+    }
+}

@@ -309,6 +309,7 @@ namespace talviRa
 
         private void cmsNotifyIconUpdate_Click(object sender, EventArgs e)
         {
+            timerAutoUpdater_Tick(sender, e);
         }
 
         private void cmsNotifyIconHomepage_Click(object sender, EventArgs e)

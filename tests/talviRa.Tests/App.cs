@@ -48,25 +48,50 @@ namespace talviRa.Tests
         /// <summary>Sets a setting of app.Default, as a saved user.config would.</summary>
         public static void Setting(string name, object value)
         {
-            object settings = Type.GetType("talviRa.app, talviRa").GetProperty("Default", Any).GetValue(null);
-            settings.GetType().GetProperty(name).SetValue(settings, value);
+            Settings[name] = value;
         }
 
         public static object Setting(string name)
         {
-            object settings = Type.GetType("talviRa.app, talviRa").GetProperty("Default", Any).GetValue(null);
-            return settings.GetType().GetProperty(name).GetValue(settings);
+            return Settings[name];
         }
 
-        /// <summary>A freshly installed main window, shown and loaded.</summary>
-        public static FrmMain Start(string radiolistId = "0101")
+        private static System.Configuration.ApplicationSettingsBase Settings
+        {
+            get { return (System.Configuration.ApplicationSettingsBase)Type.GetType("talviRa.app, talviRa").GetProperty("Default", Any).GetValue(null); }
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Runs the test on a freshly installed main window, shown and loaded, and closes it.</summary>
+        public static void Run(Action<FrmMain> test, string radiolistId = "0101", Action afterInstall = null)
         {
             Install();
+            if (afterInstall != null)
+            {
+                afterInstall();
+            }
             Setting("radiolistId", radiolistId);
             FrmMain form = new FrmMain();
             form.Show();
             Pump();
-            return form;
+            try
+            {
+                test(form);
+            }
+            finally
+            {
+                // Mono's disposal raises SelectionChanged on a grid whose tree is gone; Close lets the message loop report it
+                form.Close();
+            }
         }
 
         public static void Pump()

@@ -9,7 +9,7 @@ namespace talviRa.Tests
         public void StartShowsShippedTreeSavedListAndVolume()
         {
             App.Setting("nVoice", 30);
-            using (FrmMain form = App.Start("0103"))
+            App.Run(form =>
             {
                 TreeView tree = App.Field<TreeView>(form, "treeViewList");
                 Assert.Equal("电台列表", tree.Nodes[0].Text);
@@ -24,8 +24,7 @@ namespace talviRa.Tests
                 Assert.Equal("rtsp://radio.example/live/shnews", App.Column(form, "colUrl")[1]);
 
                 Assert.Equal(30, App.Field<MyVoiceControl>(form, "myVoiceControl").Volume);
-                form.Close();
-            }
+            }, "0103");
         }
     }
 }

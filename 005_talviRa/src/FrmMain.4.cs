@@ -724,6 +724,11 @@ namespace talviRa
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            if (!this.menuItemSearchAll.Checked)
+            {
+                this.FilterMainList();
+                return;
+            }
             this._bSearchMode = true;
             this.SearchList();
         }

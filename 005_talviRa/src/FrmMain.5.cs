@@ -49,6 +49,7 @@ namespace talviRa
         
         private void pnlSearch_MouseDown(object sender, MouseEventArgs e)
         {
+            contextMenuStripSearch.Show(pnlSearch, e.Location);
         }
 
         private void lblTitle_MouseClick(object sender, MouseEventArgs e)
@@ -314,10 +315,12 @@ namespace talviRa
 
         private void cmsNotifyIconHomepage_Click(object sender, EventArgs e)
         {
+            Process.Start("http://radio.example");
         }
 
         private void cmsNotifyIconAbout_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, cmsNotifyIconAbout.Text);
         }
 
         private void button1_Click(object sender, EventArgs e)

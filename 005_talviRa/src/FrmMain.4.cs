@@ -354,6 +354,8 @@ namespace talviRa
         {
             string treeMenuId = treeViewList.SelectedNode.Tag.ToString();
             treeViewList.SelectedNode.Remove();
+            // 删除后选中自定义列表（Mono不会像Windows那样自动选中相邻节点）
+            treeViewList.SelectedNode = treeViewList.Nodes[0].LastNode;
 
             string filePath = Path.Combine(Constants.CURRENT_DATA_DIR, "data\\treemenu.xml");
             if (File.Exists(filePath))

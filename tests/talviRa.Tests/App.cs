@@ -135,6 +135,54 @@ namespace talviRa.Tests
             Call(target, handler, target, EventArgs.Empty);
         }
 
+        public static TreeNode Node(FrmMain form, string id)
+        {
+            foreach (TreeNode node in Field<TreeView>(form, "treeViewList").Nodes[0].Nodes)
+            {
+                if (node.Tag.Equals(id))
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Clicks a list in the tree.</summary>
+        public static void Open(FrmMain form, string id)
+        {
+            Call(form, "treeViewList_NodeMouseClick", form, new TreeNodeMouseClickEventArgs(Node(form, id), MouseButtons.Left, 1, 0, 0));
+        }
+
+        /// <summary>Selects the rows of the grid that show these station ids.</summary>
+        public static void Select(FrmMain form, params string[] ids)
+        {
+            Grid(form).ClearSelection();
+            foreach (DataGridViewRow row in Grid(form).Rows)
+            {
+                row.Selected = Array.IndexOf(ids, Convert.ToString(row.Cells["colId"].Value)) >= 0;
+            }
+        }
+
+        /// <summary>Acts on the form of this type once a modal loop shows it.</summary>
+        public static void WhenShown(string formType, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form shown in Application.OpenForms)
+                {
+                    if (shown.GetType().Name == formType)
+                    {
+                        timer.Stop();
+                        act(shown);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         public static DataGridView Grid(FrmMain form)
         {
             return Field<DataGridView>(form, "dataGridViewMain");

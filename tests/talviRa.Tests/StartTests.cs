@@ -26,5 +26,17 @@ namespace talviRa.Tests
                 Assert.Equal(30, App.Field<MyVoiceControl>(form, "myVoiceControl").Volume);
             }, "0103");
         }
+
+        [Fact]
+        public void ScheduleListsEnabledEntriesOnly()
+        {
+            App.Run(form =>
+            {
+                DataGridView schedule = App.Field<DataGridView>(form, "ScheduleDgv");
+                Assert.Equal(2, schedule.Rows.Count);
+                Assert.Equal("中国之声", schedule.Rows[0].Cells["radioColumn"].Value);
+                Assert.Equal("22:00", schedule.Rows[1].Cells["timeColumn"].Value);
+            });
+        }
     }
 }

@@ -14,15 +14,10 @@ namespace WMPLib
         wmppsStopped = 1,
         wmppsPaused = 2,
         wmppsPlaying = 3,
-        wmppsScanForward = 4,
-        wmppsScanReverse = 5,
         wmppsBuffering = 6,
-        wmppsWaiting = 7,
         wmppsMediaEnded = 8,
         wmppsTransitioning = 9,
-        wmppsReady = 10,
-        wmppsReconnecting = 11,
-        wmppsLast = 12
+        wmppsReady = 10
     }
 
     public class WMPSettings

@@ -45,6 +45,13 @@ namespace talviRa.Tests
             return Path.Combine(Constants.CURRENT_DATA_DIR, "data", name);
         }
 
+        /// <summary>The text of one fixed-size station record of radios.dat or userradios.dat.</summary>
+        public static string Record(string file, int index)
+        {
+            byte[] data = File.ReadAllBytes(DataFile(file));
+            return System.Text.Encoding.UTF8.GetString(data, index * ModelRadioInfo.RADIOINFO_SIZE, ModelRadioInfo.RADIOINFO_SIZE).Split('\0')[0];
+        }
+
         /// <summary>Sets a setting of app.Default, as a saved user.config would.</summary>
         public static void Setting(string name, object value)
         {

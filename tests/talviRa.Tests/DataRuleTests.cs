@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
 using Xunit;
 
 namespace talviRa.Tests
@@ -19,12 +18,6 @@ namespace talviRa.Tests
         private static string[] Lines(string name)
         {
             return File.ReadAllLines(App.DataFile(name));
-        }
-
-        private static string Record(string file, int index)
-        {
-            byte[] data = File.ReadAllBytes(App.DataFile(file));
-            return Encoding.UTF8.GetString(data, index * ModelRadioInfo.RADIOINFO_SIZE, ModelRadioInfo.RADIOINFO_SIZE).Split('\0')[0];
         }
 
         private static int[] Info()
@@ -88,14 +81,14 @@ namespace talviRa.Tests
 
             first.Name = "丙";
             DALRadios.UpdateRadioInfoById(first);
-            Assert.StartsWith("100001,丙,", Record("userradios.dat", 0));
-            Assert.StartsWith("100002,乙,", Record("userradios.dat", 1));
+            Assert.StartsWith("100001,丙,", App.Record("userradios.dat", 0));
+            Assert.StartsWith("100002,乙,", App.Record("userradios.dat", 1));
 
             ModelRadioInfo six = DALRadios.SelectRadioInfoById("6");
             six.Name = "BBC";
             DALRadios.UpdateRadioInfoById(six);
-            Assert.StartsWith("6,BBC,新闻,英语,", Record("radios.dat", 5));
-            Assert.StartsWith("5,NHK第一放送,", Record("radios.dat", 4));
+            Assert.StartsWith("6,BBC,新闻,英语,", App.Record("radios.dat", 5));
+            Assert.StartsWith("5,NHK第一放送,", App.Record("radios.dat", 4));
             Assert.Equal(6 * ModelRadioInfo.RADIOINFO_SIZE, new FileInfo(App.DataFile("radios.dat")).Length);
             Assert.Equal("丙", DALRadios.SelectRadioInfoById("100001").Name);
         }

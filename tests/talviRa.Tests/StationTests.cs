@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,12 +13,6 @@ namespace talviRa.Tests
             App.Field<TextBox>(dialog, "txtName").Text = name;
             App.Field<TextBox>(dialog, "txtUrl").Text = url;
             App.Field<Button>(dialog, "btnOK").PerformClick();
-        }
-
-        private static string Record(string file, int index)
-        {
-            byte[] data = File.ReadAllBytes(App.DataFile(file));
-            return Encoding.UTF8.GetString(data, index * ModelRadioInfo.RADIOINFO_SIZE, ModelRadioInfo.RADIOINFO_SIZE).Split('\0')[0];
         }
 
         [Fact]
@@ -40,7 +33,7 @@ namespace talviRa.Tests
                 App.WhenShown("FrmStationInfo", dialog => Fill(dialog, "本地台", "http://127.0.0.1/local"));
                 App.Handle(form, "menuItemRadioListAdd_Click");
 
-                Assert.StartsWith("100001,本地台,", Record("userradios.dat", 0));
+                Assert.StartsWith("100001,本地台,", App.Record("userradios.dat", 0));
                 Assert.Equal(new[] { "2", "1,100001" }, File.ReadAllLines(App.DataFile("radiolist_0102.xml")));
                 Assert.Equal(new[] { "中国之声", "本地台" }, App.Column(form, "colName"));
             });
@@ -57,8 +50,8 @@ namespace talviRa.Tests
                 App.Handle(form, "menuItemRadioListEdit_Click");
 
                 Assert.Equal(length, new FileInfo(App.DataFile("radios.dat")).Length);
-                Assert.StartsWith("2,音乐之声二,音乐,普通话,中国,北京,北京,http://127.0.0.1/music,", Record("radios.dat", 1));
-                Assert.StartsWith("3,上海新闻广播,", Record("radios.dat", 2));
+                Assert.StartsWith("2,音乐之声二,音乐,普通话,中国,北京,北京,http://127.0.0.1/music,", App.Record("radios.dat", 1));
+                Assert.StartsWith("3,上海新闻广播,", App.Record("radios.dat", 2));
                 Assert.Equal("音乐之声二", App.Grid(form).SelectedRows[0].Cells["colName"].Value);
             });
         }

@@ -101,6 +101,33 @@ namespace talviRa.Tests
             }
         }
 
+        /// <summary>Runs talviRa.exe in a domain of its own, configured by its talviRa.exe.config; the hook drives it once it is idle and may note a value as "noted".</summary>
+        public static object StartProgram(Action<FrmMain> hook)
+        {
+            AppDomain domain = AppDomain.CreateDomain("talviRa", null, new AppDomainSetup
+            {
+                ApplicationBase = BuildDir,
+                ConfigurationFile = Path.Combine(BuildDir, "talviRa.exe.config")
+            });
+            domain.SetData("hook", hook);
+            domain.DoCallBack(HookIdle);
+            domain.ExecuteAssembly(Path.Combine(BuildDir, "talviRa.exe"));
+            object noted = domain.GetData("noted");
+            AppDomain.Unload(domain);
+            return noted;
+        }
+
+        private static void HookIdle()
+        {
+            EventHandler idle = null;
+            idle = delegate
+            {
+                Application.Idle -= idle;
+                ((Action<FrmMain>)AppDomain.CurrentDomain.GetData("hook"))((FrmMain)Application.OpenForms[0]);
+            };
+            Application.Idle += idle;
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++)

@@ -118,12 +118,23 @@ namespace talviRa.Tests
         }
 
         [Fact]
-        public void CloseSavesTheSettings()
+        public void ClosingTheProgramSavesTheListAndTheNextStartOpensIt()
         {
-            App.Run(form => App.Open(form, "0104"));
-            Assert.Equal("0104", App.Setting("radiolistId"));
-            string saved = Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories)[0];
-            Assert.Contains("<value>0104</value>", File.ReadAllText(saved));
+            App.Install();
+            App.StartProgram(OpenNaturesAndClose);
+            Assert.Equal("0104", App.StartProgram(NoteListAndClose));
+        }
+
+        private static void OpenNaturesAndClose(FrmMain form)
+        {
+            App.Open(form, "0104");
+            form.Close();
+        }
+
+        private static void NoteListAndClose(FrmMain form)
+        {
+            AppDomain.CurrentDomain.SetData("noted", App.Field<TreeView>(form, "treeViewList").SelectedNode.Tag);
+            form.Close();
         }
     }
 }

@@ -38,5 +38,23 @@ namespace talviRa.Tests
                 Assert.Equal("22:00", schedule.Rows[1].Cells["timeColumn"].Value);
             });
         }
+
+        [Fact]
+        public void AboutShowsTheProductAndTheVersionThatUpdateListNames()
+        {
+            App.Install();
+            Assert.Equal("talviRa 1.0.0", App.StartProgram(ShowAbout));
+        }
+
+        private static void ShowAbout(FrmMain form)
+        {
+            App.WhenShown("MessageBoxForm", box =>
+            {
+                System.AppDomain.CurrentDomain.SetData("noted", App.Field<string>(box, "msgbox_text"));
+                box.Close();
+            });
+            App.Handle(form, "cmsNotifyIconAbout_Click");
+            form.Close();
+        }
     }
 }

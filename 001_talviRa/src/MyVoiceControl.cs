@@ -208,9 +208,9 @@ namespace talviRa
 
         private void pnlSliderBar_MouseClick(object sender, MouseEventArgs e)
         {
-            // The knob is moved to the click point first, so GetVoice can read the volume from it;
-            // the setter then places the knob from that volume.
-            this.pnlVoiceBall.Left = e.X;
+            // The knob is moved to the click point first, kept within its range, so GetVoice can
+            // read the volume from it; the setter then places the knob from that volume.
+            this.pnlVoiceBall.Left = Math.Min(e.X, this.pnlSliderBar.Width - _leftV);
             this.pnlVoiceBarLeft.Width = this.pnlVoiceBall.Left;
             this.Volume = GetVoice();
         }
@@ -235,11 +235,12 @@ namespace talviRa
         {
             
             // shape the voice ball to its background image
-            System.Drawing.Drawing2D.GraphicsPath graphicsPath = new System.Drawing.Drawing2D.GraphicsPath();
+            System.Drawing.Drawing2D.GraphicsPath graphicsPath;
             // The region comes from the knob's background image at load time, which must be a
             // Bitmap; later swaps to StateNone or StatePressed leave the region unchanged.
             graphicsPath = CalculateControlGraphicsPath((System.Drawing.Bitmap)this.pnlVoiceBall.BackgroundImage);
             this.pnlVoiceBall.Region = new Region(graphicsPath);
+            graphicsPath.Dispose();
             
 
         }

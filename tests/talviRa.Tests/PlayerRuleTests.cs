@@ -81,7 +81,11 @@ namespace talviRa.Tests
                 Assert.Equal(61, ball.Left);
                 App.Call(voice, "btnVoiceMin_Click", voice, EventArgs.Empty);
                 Assert.Equal(0, ball.Left);
-                Assert.Equal(new[] { 50, 100, 0 }, raised);
+                // a click past the knob's range, before the right end, is full volume
+                App.Call(voice, "pnlSliderBar_MouseClick", voice, new MouseEventArgs(MouseButtons.Left, 1, 65, 5, 0));
+                Assert.Equal(100, voice.Volume);
+                Assert.Equal(61, ball.Left);
+                Assert.Equal(new[] { 50, 100, 0, 100 }, raised);
             }
         }
 

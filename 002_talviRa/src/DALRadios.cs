@@ -130,7 +130,7 @@ namespace talviRa
 
                     writer.Write(rinfostr, 0, rinfostr.Length);
                     writer.Write(bytes, 0, bytes.Length);
-                    writer.Write("\r\n");
+                    writer.Write("\r\n".ToCharArray());
                 }
             }
 
@@ -287,7 +287,7 @@ namespace talviRa
 
                     writer.Write(rinfostr, 0, rinfostr.Length);
                     writer.Write(bytes, 0, bytes.Length);
-                    writer.Write("\r\n");
+                    writer.Write("\r\n".ToCharArray());
                 }
             }
 

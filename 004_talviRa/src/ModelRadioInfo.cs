@@ -6,9 +6,9 @@ namespace talviRa
     public class ModelRadioInfo
     {
         /// <summary>
-        /// DALRadiosが書き込む1件のサイズ：文字列と詰め物の1998バイトに、BinaryWriter.Write("\r\n")の長さ1バイトと2文字を足す。
+        /// DALRadiosが書き込む1件のサイズ：文字列と詰め物の1998バイトに、改行の2文字を足す。
         /// </summary>
-        public const int RADIOINFO_SIZE = 1998 + 1 + 2;
+        public const int RADIOINFO_SIZE = 1998 + 2;
 
         private string id;
         private string name;

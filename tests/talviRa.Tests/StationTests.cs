@@ -34,6 +34,8 @@ namespace talviRa.Tests
                 App.Handle(form, "menuItemRadioListAdd_Click");
 
                 Assert.StartsWith("100001,本地台,", App.Record("userradios.dat", 0));
+                // the text padded to 1998 bytes, then the line break alone
+                Assert.Equal(1998 + 2, new FileInfo(App.DataFile("userradios.dat")).Length);
                 Assert.Equal(new[] { "2", "1,100001" }, File.ReadAllLines(App.DataFile("radiolist_0102.xml")));
                 Assert.Equal(new[] { "中国之声", "本地台" }, App.Column(form, "colName"));
             });

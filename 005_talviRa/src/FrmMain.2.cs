@@ -333,6 +333,11 @@ namespace talviRa
                 XmlNodeList xnl = xn.ChildNodes;
 
                 SetTreeViewNodes(xnl, treeViewList.Nodes);
+                // 保存的列表已不在树中时，选中第一个列表
+                if (treeViewList.SelectedNode == null && treeViewList.Nodes.Count > 0)
+                {
+                    treeViewList.SelectedNode = treeViewList.Nodes[0].FirstNode;
+                }
             }
 
             //初期化
@@ -380,6 +385,8 @@ namespace talviRa
 
                 e.Graphics.FillRectangle(
                     brush, 0, e.Bounds.Location.Y, treeViewList.Width, e.Bounds.Height);
+                brush.Dispose();
+                bm.Dispose();
 
                 Font nodeFont = e.Node.NodeFont;
                 if (nodeFont == null) nodeFont = ((TreeView)sender).Font;
@@ -408,6 +415,8 @@ namespace talviRa
 
                 e.Graphics.FillRectangle(
                     brush, 0, e.Bounds.Location.Y, treeViewList.Width, e.Bounds.Height);
+                brush.Dispose();
+                bm.Dispose();
 
                 Font nodeFont = e.Node.NodeFont;
                 if (nodeFont == null) nodeFont = ((TreeView)sender).Font;

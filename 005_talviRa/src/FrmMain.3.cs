@@ -211,6 +211,7 @@ namespace talviRa
 				}
 
 				e.Handled = true;
+				foreBrush.Dispose();
 				backgroundBrush.Dispose();
 				backgroundBrushRight.Dispose();
 				if (backgroundBrushLogo != null)
@@ -234,7 +235,7 @@ namespace talviRa
 								{
 									obj.Image = (Image)_rm.GetObject("triangle_opened_selected_none");
 								}
-								else if (dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value.ToString().Equals("-1"))
+								else if (dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value != null && dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value.ToString().Equals("-1"))
 								{
 									obj.Image = (Image)_rm.GetObject("triangle_oc_selected_none");
 								}
@@ -249,7 +250,7 @@ namespace talviRa
 								{
 									obj.Image = (Image)_rm.GetObject("triangle_opened_none");
 								}
-								else if (dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value.ToString().Equals("-1"))
+								else if (dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value != null && dataGridViewMain.Rows[curRow].Cells["colOpenCloseFlg"].Value.ToString().Equals("-1"))
 								{
 									obj.Image = (Image)_rm.GetObject("triangle_oc_none");
 								}

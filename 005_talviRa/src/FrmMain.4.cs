@@ -50,6 +50,7 @@ namespace talviRa
                 {
                     if (dataGridViewMain.Rows[i].Cells["colGroupFlg"].Value != null
                         && dataGridViewMain.Rows[i].Cells["colGroupFlg"].Value.ToString().Equals(Constants.GROUP_FLG_GROUP)
+                        && dataGridViewMain.Rows[i].Cells["colOpenCloseFlg"].Value != null
                         && dataGridViewMain.Rows[i].Cells["colOpenCloseFlg"].Value.ToString().Equals("0")
                         )
                     {
@@ -751,6 +752,10 @@ namespace talviRa
                         || !dgvr.Cells["colOpenCloseFlg"].Value.ToString().Equals("1"))
                     {
                         itemGroupOpen = false;
+                    }
+                    else
+                    {
+                        itemGroupOpen = true;
                     }
                 }
                 else

@@ -376,7 +376,7 @@ namespace talviRa
             {
                 try
                 {
-                    xmlFiles = new XmlFiles(xmlFile);
+                    xmlFiles = new XmlFiles(updateDir);
                 }
                 catch
                 {
@@ -471,17 +471,19 @@ namespace talviRa
                 string downFileName = updateUrl + sArrayFileInfo[0];
                 //设置连接远程文件,并获取文件大小    
                 long downSize = 0;
-                WebRequest myWebRequest = WebRequest.Create(downFileName);
-                //获取远程文件大小     
-                WebResponse myWebResponse = myWebRequest.GetResponse();
-                downSize = myWebResponse.ContentLength;
+                WebResponse myWebResponse = null;
+                FileStream myFile = null;
                 try
                 {
+                    WebRequest myWebRequest = WebRequest.Create(downFileName);
+                    //获取远程文件大小     
+                    myWebResponse = myWebRequest.GetResponse();
+                    downSize = myWebResponse.ContentLength;
                     //读取文件流     
                     Stream myLocalStream = myWebResponse.GetResponseStream();
                     StreamReader myFileTxt = new StreamReader(myLocalStream);
-                    //建立本地下载缓存     
-                    Byte[] buffer = new Byte[downSize];
+                    //建立本地下载缓存（大小不明时整个下载）
+                    Byte[] buffer = downSize < 0 ? myDown.DownloadData(downFileName) : new Byte[downSize];
                     int readLength = buffer.Length;
                     //开始读文件     
                     int offset = 0;
@@ -503,7 +505,7 @@ namespace talviRa
                     //将buffer缓存里的数据写到本地文件       
                     CreateDirtory(savePath);
 
-                    FileStream myFile = new FileStream(savePath, FileMode.Create, System.IO.FileAccess.Write);
+                    myFile = new FileStream(savePath, FileMode.Create, System.IO.FileAccess.Write);
 
 
                     myFile.Write(buffer, 0, buffer.Length);
@@ -517,6 +519,15 @@ namespace talviRa
                 catch (WebException)
                 {
                     return false;
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+                finally
+                {
+                    if (myWebResponse != null) myWebResponse.Close();
+                    if (myFile != null) myFile.Close();
                 }
 
             }

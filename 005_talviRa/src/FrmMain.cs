@@ -306,7 +306,7 @@ namespace talviRa
                     }
                 }
             }
-
+            wc.Dispose();
         }
 
 
@@ -604,7 +604,7 @@ namespace talviRa
                     base.WndProc(ref m);
                     if (this.WindowState == FormWindowState.Maximized)
                         return;
-                    Point position = new Point((int)m.LParam & 0xffff, ((int)m.LParam >> 16) & 0xffff);      //鼠标光标所在位置
+                    Point position = new Point((short)(m.LParam.ToInt64() & 0xffff), (short)((m.LParam.ToInt64() >> 16) & 0xffff));      //鼠标光标所在位置
                     position = this.PointToClient(position);            //将鼠标位置转换为窗体上的坐标
 
                     //判断是否位于窗体缩放位置上

@@ -49,6 +49,14 @@ namespace talviRa.Tests
                 App.Call(form, "dataGridViewMain_CellDoubleClick", form, new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal(new[] { "新闻", "综合", "音乐" }, App.Column(form, "colName", true));
             });
+
+            // a saved list that the tree no longer holds: the start opens the first list, and a click opens another
+            App.Run(form =>
+            {
+                Assert.Equal(6, App.Column(form, "colName").Length);
+                App.Open(form, "0102");
+                Assert.Equal(new[] { "中国之声" }, App.Column(form, "colName"));
+            }, "0999");
         }
 
         [Fact]

@@ -30,6 +30,17 @@ namespace talviRa.Tests
                 Assert.Equal(Sorted(new[] { "BBC World Service", "NHK第一放送", "上海新闻广播", "中国之声" }), Sorted(App.Column(form, "colName")));
                 Assert.True(App.Field<bool>(form, "_bSearchMode"));
             });
+
+            // a closed group before an open one: the open group's match shows again
+            App.Run(form =>
+            {
+                TextBox txtSearch = App.Field<TextBox>(form, "txtSearch");
+                App.Handle(form, "menuItemSearchName_Click");
+                App.Call(form, "dataGridViewMain_CellDoubleClick", form, new DataGridViewCellEventArgs(1, 7));
+                txtSearch.Text = "中国";
+                txtSearch.Text = "之声";
+                Assert.Equal(new[] { "新闻", "综合", "音乐", "音乐之声" }, App.Column(form, "colName", true));
+            }, "0104");
         }
     }
 }

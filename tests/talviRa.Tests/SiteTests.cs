@@ -47,14 +47,14 @@ namespace talviRa.Tests
             }, "0101", () => File.WriteAllText(App.DataFile("pl.dat"), "1,3,120\r\n"));
         }
 
-        private void Serve(string version)
+        private void Serve(string version, int port)
         {
             File.WriteAllText(Path.Combine(_folder, "UpdateList.xml"),
-                "<AutoUpdater><Url>http://127.0.0.1:" + _port + "/</Url><Application applicationId=\"talviRa\" />"
+                "<AutoUpdater><Url>http://127.0.0.1:" + port + "/</Url><Application applicationId=\"talviRa\" />"
                 + "<Files><File Name=\"talviRa.exe\" Ver=\"" + version + "\" /></Files></AutoUpdater>");
             File.WriteAllText(Path.Combine(_folder, "talviRa.exe"), "new build " + version);
             string installed = Path.Combine(Constants.CURRENT_DATA_DIR, "UpdateList.xml");
-            File.WriteAllText(installed, File.ReadAllText(installed).Replace("http://updates.example/update/", "http://127.0.0.1:" + _port + "/"));
+            File.WriteAllText(installed, File.ReadAllText(installed).Replace("http://updates.example/update/", "http://127.0.0.1:" + port + "/"));
             Environment.SetEnvironmentVariable("Temp", _folder);
         }
 
@@ -64,15 +64,59 @@ namespace talviRa.Tests
             string update = Path.Combine(Constants.CURRENT_DATA_DIR, "update");
             App.Run(form =>
             {
-                Serve("1.0.0");
+                Serve("1.0.0", _port);
                 App.Call(form, "ThreadProcAutoUpdate");
                 Assert.False(Directory.Exists(update));
 
-                Serve("1.0.1");
+                Serve("1.0.1", _port);
                 App.Call(form, "ThreadProcAutoUpdate");
                 Assert.Equal("new build 1.0.1", File.ReadAllText(Path.Combine(update, "talviRa.exe")));
                 Assert.Contains("1.0.1", File.ReadAllText(Path.Combine(update, "UpdateList.xml")));
+
+                // a listed file that the site lacks fails the update and leaves no update folder
+                Serve("1.0.2", _port);
+                File.Delete(Path.Combine(_folder, "talviRa.exe"));
+                App.Call(form, "ThreadProcAutoUpdate");
+                Assert.False(Directory.Exists(update));
             });
+
+            // a site that sends the files without their length
+            App.Run(form =>
+            {
+                int port = App.FreePort();
+                using (ServeChunked(port))
+                {
+                    Serve("1.0.1", port);
+                    App.Call(form, "ThreadProcAutoUpdate");
+                    Assert.Equal("new build 1.0.1", File.ReadAllText(Path.Combine(update, "talviRa.exe")));
+                }
+            });
+        }
+
+        /// <summary>Serves the folder's files chunked, so a response carries no Content-Length.</summary>
+        private HttpListener ServeChunked(int port)
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        byte[] body = File.ReadAllBytes(Path.Combine(_folder, context.Request.Url.AbsolutePath.TrimStart('/')));
+                        context.Response.SendChunked = true;
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
         }
     }
 }

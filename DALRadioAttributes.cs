@@ -20,9 +20,9 @@ namespace talviRa
         /// 放送局カタログを取得する。
         /// </summary>
         /// <returns></returns>
-        public static List<string> SelectCatagories()
+        public static List<string> SelectCategories()
         {
-            List<string> catagories = new List<string>();
+            List<string> categories = new List<string>();
 
             if (File.Exists(_xmlPath))
             {
@@ -30,22 +30,22 @@ namespace talviRa
                 xdoc.Load(_xmlPath);
 
                 //放送局カタログをXML文書から取得する
-                XmlNode nodeCatagories = xdoc.SelectSingleNode("all/catagories");
-                XmlNodeList nodelist = nodeCatagories.ChildNodes;
+                XmlNode nodeCategories = xdoc.SelectSingleNode("all/catagories");
+                XmlNodeList nodelist = nodeCategories.ChildNodes;
                 foreach (XmlNode node in nodelist)
                 {
                     XmlElement element = (XmlElement)node;
-                    catagories.Add(element.InnerText);
+                    categories.Add(element.InnerText);
                 }
             }
-            return catagories;
+            return categories;
         }
 
         /// <summary>
         /// 放送局言語を取得する
         /// </summary>
         /// <returns></returns>
-        public static List<string> SelectLanuages()
+        public static List<string> SelectLanguages()
         {
             List<string> languages = new List<string>();
 

@@ -113,7 +113,7 @@ namespace talviRa
                     radioinfo_str = radioinfo_str + radioInfo.Province + ",";
                     radioinfo_str = radioinfo_str + radioInfo.City + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Url + ",";
-                    radioinfo_str = radioinfo_str + radioInfo.Steamtype + ",";
+                    radioinfo_str = radioinfo_str + radioInfo.Streamtype + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Streamrate + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Frequency + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Status + ",";
@@ -144,7 +144,7 @@ namespace talviRa
             dr["province"] = radioInfo.Province;
             dr["city"] = radioInfo.City;
             dr["url"] = radioInfo.Url;
-            dr["steamtype"] = radioInfo.Steamtype;
+            dr["streamtype"] = radioInfo.Streamtype;
             dr["streamrate"] = radioInfo.Streamrate;
             dr["frequency"] = radioInfo.Frequency;
             dr["status"] = radioInfo.Status;
@@ -238,7 +238,7 @@ namespace talviRa
                 dr["province"] = radioInfo.Province;
                 dr["city"] = radioInfo.City;
                 dr["url"] = radioInfo.Url;
-                dr["steamtype"] = radioInfo.Steamtype;
+                dr["streamtype"] = radioInfo.Streamtype;
                 dr["streamrate"] = radioInfo.Streamrate;
                 dr["frequency"] = radioInfo.Frequency;
                 dr["status"] = radioInfo.Status;
@@ -271,7 +271,7 @@ namespace talviRa
                     radioinfo_str = radioinfo_str + radioInfo.Province + ",";
                     radioinfo_str = radioinfo_str + radioInfo.City + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Url + ",";
-                    radioinfo_str = radioinfo_str + radioInfo.Steamtype + ",";
+                    radioinfo_str = radioinfo_str + radioInfo.Streamtype + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Streamrate + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Frequency + ",";
                     radioinfo_str = radioinfo_str + radioInfo.Status + ",";
@@ -334,7 +334,7 @@ namespace talviRa
                 radioInfo.Province = dr["province"].ToString();
                 radioInfo.City = dr["city"].ToString();
                 radioInfo.Url = dr["url"].ToString();
-                radioInfo.Steamtype = dr["steamtype"].ToString();
+                radioInfo.Streamtype = dr["streamtype"].ToString();
                 radioInfo.Streamrate = dr["streamrate"].ToString();
                 radioInfo.Frequency = dr["frequency"].ToString();
                 radioInfo.Status = dr["status"].ToString();
@@ -396,7 +396,7 @@ namespace talviRa
             dt.Columns.Add("province", System.Type.GetType("System.String"));
             dt.Columns.Add("city", System.Type.GetType("System.String"));
             dt.Columns.Add("url", System.Type.GetType("System.String"));
-            dt.Columns.Add("steamtype", System.Type.GetType("System.String"));
+            dt.Columns.Add("streamtype", System.Type.GetType("System.String"));
             dt.Columns.Add("streamrate", System.Type.GetType("System.String"));
             dt.Columns.Add("frequency", System.Type.GetType("System.String"));
             dt.Columns.Add("status", System.Type.GetType("System.String"));
@@ -423,7 +423,7 @@ namespace talviRa
                     dr["province"] = radioinfoArry[5];
                     dr["city"] = radioinfoArry[6];
                     dr["url"] = radioinfoArry[7];
-                    dr["steamtype"] = radioinfoArry[8];
+                    dr["streamtype"] = radioinfoArry[8];
                     dr["streamrate"] = radioinfoArry[9];
                     dr["frequency"] = radioinfoArry[10];
                     dr["status"] = radioinfoArry[11];
@@ -482,7 +482,7 @@ namespace talviRa
                             dr["province"] = radioinfoArry[5];
                             dr["city"] = radioinfoArry[6];
                             dr["url"] = radioinfoArry[7];
-                            dr["steamtype"] = radioinfoArry[8];
+                            dr["streamtype"] = radioinfoArry[8];
                             dr["streamrate"] = radioinfoArry[9];
                             dr["frequency"] = radioinfoArry[10];
                             dr["status"] = radioinfoArry[11];
@@ -558,7 +558,7 @@ namespace talviRa
                 radioInfo.Province = dr["province"].ToString();
                 radioInfo.City = dr["city"].ToString();
                 radioInfo.Url = dr["url"].ToString();
-                radioInfo.Steamtype = dr["steamtype"].ToString();
+                radioInfo.Streamtype = dr["streamtype"].ToString();
                 radioInfo.Streamrate = dr["streamrate"].ToString();
                 radioInfo.Frequency = dr["frequency"].ToString();
                 radioInfo.Status = dr["status"].ToString();

@@ -827,7 +827,7 @@ namespace talviRa
             this.pnlListOuter1.Name = "pnlListOuter1";
             this.pnlListOuter1.Size = new System.Drawing.Size(436, 346);
             this.pnlListOuter1.TabIndex = 5;
-            this.pnlListOuter1.Resize += new System.EventHandler(this.pnlListOurter1_Resize);
+            this.pnlListOuter1.Resize += new System.EventHandler(this.pnlListOuter1_Resize);
             // 
             // dataGridViewMain
             // 

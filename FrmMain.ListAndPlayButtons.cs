@@ -69,9 +69,9 @@ namespace talviRa
 				this.customScrollbarVList.Visible = false;
 			}
 			
-			double tgm = 1.0 * dataGridViewMain.Height / dataGridViewMain.RowTemplate.Height - dataGridViewMain.Height / dataGridViewMain.RowTemplate.Height;
+			double partialRows = 1.0 * dataGridViewMain.Height / dataGridViewMain.RowTemplate.Height - dataGridViewMain.Height / dataGridViewMain.RowTemplate.Height;
 			int tmpComplete = 0;
-			if (tgm > 0.01)
+			if (partialRows > 0.01)
 			{
 				tmpComplete = dataGridViewMain.RowTemplate.Height;
 			}
@@ -174,7 +174,7 @@ namespace talviRa
 				if (backgroundBrushLogo != null)
 				{
 					Rectangle rectLogo = e.CellBounds;
-					rectLogo.X = rectLogo.X + rectLogo.Width - HTTOPLEFT;
+					rectLogo.X = rectLogo.X + rectLogo.Width - 13;
 					rectLogo.Y = rectLogo.Y + 5;
 					rectLogo.Width = 7;
 					rectLogo.Height = 7;
@@ -263,7 +263,7 @@ namespace talviRa
 					}
 				}
 
-				if (GetDisplayRowIndex(e.RowIndex))
+				if (IsEvenDisplayRow(e.RowIndex))
 				{
 					e.CellStyle.BackColor = Color.White;
 				}
@@ -274,7 +274,7 @@ namespace talviRa
 			}
 		}
 
-		private void OpenCLoseGroup(int row)
+		private void OpenCloseGroup(int row)
 		{
 			TextAndImageCell obj = (TextAndImageCell)dataGridViewMain.Rows[row].Cells[1];
 			string groupId = dataGridViewMain.Rows[row].Cells["colId"].Value.ToString();
@@ -334,7 +334,7 @@ namespace talviRa
 			}
 			if (dataGridViewMain.Rows[e.RowIndex].Cells["colGroupFlg"].Value != null && dataGridViewMain.Rows[e.RowIndex].Cells["colGroupFlg"].Value.ToString().Equals(Constants.GROUP_FLG_GROUP))
 			{
-				OpenCLoseGroup(e.RowIndex);
+				OpenCloseGroup(e.RowIndex);
 			}
 			else
 			{
@@ -348,9 +348,9 @@ namespace talviRa
 			{
 				if (dataGridViewMain.Rows[e.RowIndex].Cells["colGroupFlg"].Value != null && dataGridViewMain.Rows[e.RowIndex].Cells["colGroupFlg"].Value.ToString().Equals(Constants.GROUP_FLG_GROUP))
 				{
-					if (e.X > 1 && e.Y > 1 && e.X < HTTOP && e.Y < HTTOP)
+					if (e.X > 1 && e.Y > 1 && e.X < 12 && e.Y < 12)
 					{
-						OpenCLoseGroup(e.RowIndex);
+						OpenCloseGroup(e.RowIndex);
 					}
 				}
 			}
@@ -401,10 +401,10 @@ namespace talviRa
 
 		private void ShowPadInfo(string radioId)
 		{
-			object[] obj1 = { radioId };
+			object[] args = { radioId };
 			if (this.webBrowserPad.Document != null)
 			{
-				this.webBrowserPad.Document.InvokeScript("showpadinfo", obj1);
+				this.webBrowserPad.Document.InvokeScript("showpadinfo", args);
 			}
 		}
 
@@ -414,17 +414,17 @@ namespace talviRa
 			{
 				if (e.X > 5 && e.X < this.dataGridViewMain.Columns[e.ColumnIndex].Width - 5)
 				{
-					_columneCtl = true;
+					_columnCtl = true;
 					this._dgvColumnSortNow = this.dataGridViewMain.Columns[e.ColumnIndex];
 					return;
 				}
 			}
-			_columneCtl = false;
+			_columnCtl = false;
 		}
 
 		private void dataGridViewMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			if (e.RowIndex == -1 && _columneCtl == true && this.dataGridViewMain.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.Programmatic)
+			if (e.RowIndex == -1 && _columnCtl == true && this.dataGridViewMain.Columns[e.ColumnIndex].SortMode == DataGridViewColumnSortMode.Programmatic)
 			{
 				if (_dgvColumnSort != null)
 				{

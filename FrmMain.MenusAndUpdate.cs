@@ -81,9 +81,7 @@ namespace talviRa
 
         private void menuItemAddFavorite_Click(object sender, EventArgs e)
         {
-            string listId = null;
-
-            listId = ((ToolStripMenuItem)sender).Tag.ToString();
+            string listId = ((ToolStripMenuItem)sender).Tag.ToString();
 
             DataGridViewSelectedRowCollection dataGridViewSelectedRowCollection = dataGridViewMain.SelectedRows;
 
@@ -188,25 +186,23 @@ namespace talviRa
 
         private void menuItemComment_Click(object sender, EventArgs e)
         {
-            int toolStripMenuItem = 0;
-
-            toolStripMenuItem = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
+            int comment = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
 
             string radioId = dataGridViewMain.SelectedRows[0].Cells["colId"].Value.ToString();
             ModelRadioInfo tempModel = DALRadios.SelectRadioInfoById(radioId);
 
 
-            tempModel.Comment = toolStripMenuItem;
+            tempModel.Comment = comment;
             DALRadios.UpdateRadioUserInfoById(tempModel);
-            if (toolStripMenuItem.Equals(0))
+            if (comment.Equals(0))
             {
                 dataGridViewMain.SelectedRows[0].Cells["colComment"].Value = string.Empty;
             }
             else
             {
-                dataGridViewMain.SelectedRows[0].Cells["colComment"].Value = Constants.COMMENT_START[toolStripMenuItem];
+                dataGridViewMain.SelectedRows[0].Cells["colComment"].Value = Constants.COMMENT_START[comment];
             }
-            dataGridViewMain.SelectedRows[0].Cells["colCommentVal"].Value = toolStripMenuItem;
+            dataGridViewMain.SelectedRows[0].Cells["colCommentVal"].Value = comment;
         }
         private void menuItemComment_MouseEnter(object sender, EventArgs e)
         {
@@ -368,15 +364,15 @@ namespace talviRa
             }
 
             //检查本地是否有Update文件更新清单
-            string updateDir = Path.Combine(Constants.CURRENT_DATA_DIR, "update\\UpdateList.xml");
+            string updateListFile = Path.Combine(Constants.CURRENT_DATA_DIR, "update\\UpdateList.xml");
 
             Hashtable htUpdateFile = new Hashtable();
             
-            if (File.Exists(updateDir))
+            if (File.Exists(updateListFile))
             {
                 try
                 {
-                    xmlFiles = new XmlFiles(updateDir);
+                    xmlFiles = new XmlFiles(updateListFile);
                 }
                 catch
                 {
@@ -405,14 +401,14 @@ namespace talviRa
             // 版本自动更新判断
             if (xmlFiles != null)
             {
-                if (autoUpdater.CheckForUpdate(downFile, updateDir, out htUpdateFile) > 0)
+                if (autoUpdater.CheckForUpdate(downFile, updateListFile, out htUpdateFile) > 0)
                 {
                     // 先下载file.list里面的所有清单到本地指定路径
                     if (DownUpdateFile(htUpdateFile))
                     {
                         try
                         {
-                            File.Copy(downFile, updateDir, true);
+                            File.Copy(downFile, updateListFile, true);
                         }
                         catch { }
                     }
@@ -436,7 +432,7 @@ namespace talviRa
                     {
                         try
                         {
-                            File.Copy(downFile, updateDir, true);
+                            File.Copy(downFile, updateListFile, true);
                         }
                         catch { }
                     }
@@ -503,7 +499,7 @@ namespace talviRa
                     }
 
                     //将buffer缓存里的数据写到本地文件       
-                    CreateDirtory(savePath);
+                    CreateDirectory(savePath);
 
                     myFile = new FileStream(savePath, FileMode.Create, System.IO.FileAccess.Write);
 
@@ -549,7 +545,7 @@ namespace talviRa
             }
         }
 
-        private void CreateDirtory(string path)
+        private void CreateDirectory(string path)
         {
             if (!File.Exists(path))
             {

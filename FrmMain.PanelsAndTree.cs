@@ -356,7 +356,7 @@ namespace talviRa
                 if (_dgvColumnSort != null)
                 {
                     radioListInfo.SortOrder = _dgvColumnSort.HeaderCell.SortGlyphDirection;
-                    radioListInfo.SortColume = _dgvColumnSort.Name;
+                    radioListInfo.SortColumn = _dgvColumnSort.Name;
                 }
                 radioListInfo.TreeId = listId;
                 radioListInfo.SelectedIndex = 0;
@@ -396,7 +396,7 @@ namespace talviRa
                 e.Graphics.DrawString(e.Node.Text, nodeFont,
                     Brushes.Black, rectangle);
 
-                int left = e.Node.Bounds.Left - 2 - HTBOTTOMRIGHT;
+                int left = e.Node.Bounds.Left - 2 - 17;
                 int top = e.Node.Bounds.Top + 2;
 
                 Image img = imageListTree.Images[e.Node.SelectedImageKey];
@@ -425,7 +425,7 @@ namespace talviRa
                 rectangle.Width += 10;
                 e.Graphics.DrawString(e.Node.Text, nodeFont,
                     Brushes.Black, rectangle);
-                int image_left = e.Node.Bounds.Left - 2 - HTBOTTOMRIGHT;
+                int image_left = e.Node.Bounds.Left - 2 - 17;
                 int image_top = e.Node.Bounds.Top + 2;
 
                 Image img = imageListTree.Images[e.Node.SelectedImageKey];
@@ -460,7 +460,7 @@ namespace talviRa
         /// <param name="tagId">当前TagId</param>
         private void SetMainListById(string tagId)
         {
-            _maillistId = tagId;
+            _mainListId = tagId;
 
             // 初始化列表
             this.dataGridViewMain.Rows.Clear();
@@ -534,22 +534,22 @@ namespace talviRa
             }
 
             ModelRadioListInfo listInfo = null;
-            if (_rlInfoMap != null && _rlInfoMap.ContainsKey(_maillistId))
+            if (_rlInfoMap != null && _rlInfoMap.ContainsKey(_mainListId))
             {
-                _rlInfoMap.TryGetValue(_maillistId, out listInfo);
+                _rlInfoMap.TryGetValue(_mainListId, out listInfo);
             }
             if (listInfo != null && dataGridViewMain.RowCount > 0)
             {
                 // 设置排序
-                if (listInfo.SortColume != null)
+                if (listInfo.SortColumn != null)
                 {
                     if (dataGridViewMain.Rows[0].Cells["colGroupFlg"].Value.Equals(Constants.GROUP_FLG_GROUP))
                     {
-                        dataGridViewMain.Sort(new RowComparer(listInfo.SortOrder, dataGridViewMain.Columns[listInfo.SortColume].Index));
+                        dataGridViewMain.Sort(new RowComparer(listInfo.SortOrder, dataGridViewMain.Columns[listInfo.SortColumn].Index));
                     }
                     else
                     {
-                        dataGridViewMain.Sort(dataGridViewMain.Columns[listInfo.SortColume]
+                        dataGridViewMain.Sort(dataGridViewMain.Columns[listInfo.SortColumn]
                             , SortOrder_to_ListSortDirection(listInfo.SortOrder));
                     }
                 }
@@ -560,7 +560,7 @@ namespace talviRa
                     {
                         if (listInfo.OpenGroupList.Contains(dataGridViewMain.Rows[i].Cells["colId"].Value.ToString()))
                         {
-                            OpenCLoseGroup(i);
+                            OpenCloseGroup(i);
                         }
                     }
                 }
@@ -652,19 +652,19 @@ namespace talviRa
             _bSearchMode = false;
 
             ModelRadioListInfo radioListInfo;
-            if (_rlInfoMap.ContainsKey(_maillistId))
+            if (_rlInfoMap.ContainsKey(_mainListId))
             {
-                _rlInfoMap.TryGetValue(_maillistId, out radioListInfo);
+                _rlInfoMap.TryGetValue(_mainListId, out radioListInfo);
             }
             else
             {
                 radioListInfo = new ModelRadioListInfo();
-                _rlInfoMap.Add(_maillistId, radioListInfo);
+                _rlInfoMap.Add(_mainListId, radioListInfo);
             }
             if (_dgvColumnSort != null)
             {
                 radioListInfo.SortOrder = _dgvColumnSort.HeaderCell.SortGlyphDirection;
-                radioListInfo.SortColume = _dgvColumnSort.Name;
+                radioListInfo.SortColumn = _dgvColumnSort.Name;
                 _dgvColumnSort = null;
             }
 
@@ -739,7 +739,7 @@ namespace talviRa
             }
         }
 
-        private bool GetDisplayRowIndex(int rowIndex)
+        private bool IsEvenDisplayRow(int rowIndex)
         {
             bool displayFlg = true;
             for (int i = 0; i < dataGridViewMain.Rows.Count; i++)
@@ -796,7 +796,7 @@ namespace talviRa
             dataGridViewMain.HorizontalScrollingOffset = customScrollbarHList.Value;
         }
 
-        private void pnlListOurter1_Resize(object sender, EventArgs e)
+        private void pnlListOuter1_Resize(object sender, EventArgs e)
         {
             dataGridViewMain.Columns["colInfo"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             SetListScroll();

@@ -27,7 +27,7 @@ namespace talviRa
                     if (dgvRowToPlay.Cells["colOpenCloseFlg"].Value != null
                         && dgvRowToPlay.Cells["colOpenCloseFlg"].Value.ToString().Equals("0"))
                     {
-                        OpenCLoseGroup(dgvRowToPlay.Index);
+                        OpenCloseGroup(dgvRowToPlay.Index);
                     }
                     if (dataGridViewMain.Rows[dgvRowToPlay.Index + 1].Cells["colGroupId"].Value.Equals(dgvRowToPlay.Cells["colId"].Value))
                     {
@@ -54,7 +54,7 @@ namespace talviRa
                         && dataGridViewMain.Rows[i].Cells["colOpenCloseFlg"].Value.ToString().Equals("0")
                         )
                     {
-                        OpenCLoseGroup(i);
+                        OpenCloseGroup(i);
                     }
                 }
             }
@@ -655,8 +655,7 @@ namespace talviRa
 
             this.Cursor = Cursors.WaitCursor;
 
-            List<ModelRadioInfo> list = null;
-            list = DALRadios.SelectRadios(keywords);
+            List<ModelRadioInfo> list = DALRadios.SelectRadios(keywords);
 
             foreach (ModelRadioInfo mri in list)
             {

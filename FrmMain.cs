@@ -75,12 +75,12 @@ namespace talviRa
         
         private Boolean _bResize = false;
         
-        private String _maillistId = null;
+        private String _mainListId = null;
 
         private DataGridViewColumn _dgvColumnSort;
         private DataGridViewColumn _dgvColumnSortNow;
 
-        Boolean _columneCtl = false;
+        Boolean _columnCtl = false;
 
         private String updateUrl = "";
 

@@ -30,8 +30,8 @@ namespace talviRa
         {
             InitializeComponent();
 
-            this.cmbCatalog.DataSource = DALRadioAttributes.SelectCatagories();
-            this.cmbLanguage.DataSource = DALRadioAttributes.SelectLanuages();
+            this.cmbCatalog.DataSource = DALRadioAttributes.SelectCategories();
+            this.cmbLanguage.DataSource = DALRadioAttributes.SelectLanguages();
             this.cmbCountry.DataSource = DALRadioAttributes.SelectCountries();
 
             _radioInfo = radioInfo;

@@ -62,18 +62,18 @@ namespace talviRa
                 Directory.CreateDirectory(objPath);
             }
             string[] sourcePaths = Directory.GetFiles(sourcePath);
-            string[] sourcePaths_1, sourcePaths_2;
+            string[] pathParts, sourceDirs;
             for (int i = 0; i < sourcePaths.Length; i++)
             {
-                sourcePaths_1 = sourcePaths[i].Split('\\', '/');
-                File.Copy(sourcePaths[i], objPath + "\\" + sourcePaths_1[sourcePaths_1.Length - 1], true);
+                pathParts = sourcePaths[i].Split('\\', '/');
+                File.Copy(sourcePaths[i], objPath + "\\" + pathParts[pathParts.Length - 1], true);
             }
 
-            sourcePaths_2 = Directory.GetDirectories(sourcePath);
-            for (int i = 0; i < sourcePaths_2.Length; i++)
+            sourceDirs = Directory.GetDirectories(sourcePath);
+            for (int i = 0; i < sourceDirs.Length; i++)
             {
-                string[] temp = sourcePaths_2[i].Split('\\', '/');
-                CopyFile(sourcePaths_2[i], objPath + "\\" + temp[temp.Length - 1]);
+                string[] temp = sourceDirs[i].Split('\\', '/');
+                CopyFile(sourceDirs[i], objPath + "\\" + temp[temp.Length - 1]);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace talviRa
         private string province;
         private string city;
         private string url;
-        private string steamtype;
+        private string streamtype;
         private string streamrate;
         private string frequency;
         private string status;
@@ -42,7 +42,7 @@ namespace talviRa
             province = "";
             city = "";
             url = "";
-            steamtype = "";
+            streamtype = "";
             streamrate = "";
             frequency = "";
             status = "";
@@ -94,10 +94,10 @@ namespace talviRa
             get { return url; }
             set { url = value; }
         }
-        public string Steamtype
+        public string Streamtype
         {
-            get { return steamtype; }
-            set { steamtype = value; }
+            get { return streamtype; }
+            set { streamtype = value; }
         }
         public string Streamrate
         {

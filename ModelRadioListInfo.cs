@@ -9,7 +9,7 @@ namespace talviRa
     {     
         private ModelPlayingRadioInfo playingRadioInfo;
 
-        private string sortColume;
+        private string sortColumn;
         private SortOrder sortOrder;
 
         private int selectedIndex;
@@ -28,10 +28,10 @@ namespace talviRa
             get { return playingRadioInfo; }
             set { playingRadioInfo = value; }
         }
-        public string SortColume
+        public string SortColumn
         {
-            get { return sortColume; }
-            set { sortColume = value; }
+            get { return sortColumn; }
+            set { sortColumn = value; }
         }
         public SortOrder SortOrder
         {

@@ -49,7 +49,7 @@ namespace talviRa
             //放送局リストファイルに保存を行う。
             using (StreamWriter sw = new StreamWriter(listFileName, false))
             {
-                sw.WriteLine("2");
+                sw.WriteLine(Constants.GROUP_FLG_MEDIA);
                 sw.WriteLine(ids);
             }
         }
@@ -124,7 +124,7 @@ namespace talviRa
             //格納を行う。
             using (StreamWriter sw = new StreamWriter(xmlPath, false))
             {
-                sw.WriteLine("2");
+                sw.WriteLine(Constants.GROUP_FLG_MEDIA);
                 sw.WriteLine(buffer);
             }
         }
@@ -184,7 +184,7 @@ namespace talviRa
 
                 using (StreamWriter sw = new StreamWriter(xmlPath, false))
                 {
-                    sw.WriteLine("2");
+                    sw.WriteLine(Constants.GROUP_FLG_MEDIA);
                     sw.WriteLine(newlineRadioids);
                 }
             }

@@ -208,7 +208,7 @@ namespace talviRa
                     {
                         bw.Write( Int32.Parse(radioInfo.Id));
                         bw.Write(radioInfo.PlayCnt);
-                        bw.Write((int)radioInfo.PlayTime);
+                        bw.Write(radioInfo.PlayTime);
                         bw.Write(radioInfo.Comment);
                     }
                 }

@@ -367,22 +367,22 @@ namespace talviRa
 				{
 					if ((playDgvr.State & DataGridViewElementStates.Selected) != 0)
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off_selected");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off_selected");
 					}
 					else
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off");
 					}
 				}
 				else if (playDgvr.Cells["colPlayStatus"].Value.ToString().Equals(Constants.PLAY_STATUS_PLAYING))
 				{
 					if ((playDgvr.State & DataGridViewElementStates.Selected) != 0)
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_on_selected");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_on_selected");
 					}
 					else
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_on");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_on");
 					}
 				}
 			}
@@ -635,11 +635,11 @@ namespace talviRa
 					playDgvr.Cells["colPlayStatus"].Value = Constants.PLAY_STATUS_STOP;
 					if ((playDgvr.State & DataGridViewElementStates.Selected) != 0)
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off_selected");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off_selected");
 					}
 					else
 					{
-						playDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off");
+						playDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off");
 					}
 				}
 			}

@@ -102,7 +102,7 @@ namespace talviRa
 
             foreach (TreeNode tn in treeViewList.Nodes[0].Nodes)
             {
-                if (tn.Tag.ToString().Equals("0199"))
+                if (tn.Tag.ToString().Equals(Constants.RADIOLIST_ID_ZIDINGYI))
                 {
                     customList = tn;
                     break;

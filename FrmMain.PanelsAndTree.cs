@@ -502,7 +502,6 @@ namespace talviRa
                         row.Visible = false;
                         ((TextAndImageCell)(row.Cells["colName"])).Image = (Image)_rm.GetObject("space8");
                     }
-                    DataGridViewImageCell cell = (DataGridViewImageCell)(row.Cells["colPlay"]);
 
                     row.Cells["colPlay"].Value = null;
                     row.Cells["colName"].Value = info.Name;
@@ -584,22 +583,22 @@ namespace talviRa
                     {
                         if ((playOrStopDgvr.State & DataGridViewElementStates.Selected) != 0)
                         {
-                            playOrStopDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off_selected");
+                            playOrStopDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off_selected");
                         }
                         else
                         {
-                            playOrStopDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_off");
+                            playOrStopDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_off");
                         }
                     }
                     else if (playOrStopDgvr.Cells["colPlayStatus"].Value.ToString().Equals(Constants.PLAY_STATUS_PLAYING))
                     {
                         if ((playOrStopDgvr.State & DataGridViewElementStates.Selected) == 0)
                         {
-                            playOrStopDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_on");
+                            playOrStopDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_on");
                         }
                         else
                         {
-                            playOrStopDgvr.Cells["colPlay"].Value = (Image)_rm.GetObject("speaker_on_selected");
+                            playOrStopDgvr.Cells["colPlay"].Value = _rm.GetObject("speaker_on_selected");
                         }
                     }
                 }

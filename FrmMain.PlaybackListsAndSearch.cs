@@ -85,11 +85,11 @@ namespace talviRa
 
             if ((dgvRowToPlay.State & DataGridViewElementStates.Selected) != 0)
             {
-                dgvRowToPlay.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_off_selected");
+                dgvRowToPlay.Cells["colPlay"].Value = this._rm.GetObject("speaker_off_selected");
             }
             else
             {
-                dgvRowToPlay.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_off");
+                dgvRowToPlay.Cells["colPlay"].Value = this._rm.GetObject("speaker_off");
             }
 
             SetPlayerCtlPlaySkin(false);
@@ -124,11 +124,11 @@ namespace talviRa
 
                 if ((dgvr.State & DataGridViewElementStates.Selected) != 0)
                 {
-                    dgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_on_selected");
+                    dgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_on_selected");
                 }
                 else
                 {
-                    dgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_on");
+                    dgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_on");
                 }
             }
 
@@ -189,30 +189,30 @@ namespace talviRa
 
             switch (e.State)
             {
-                case 6://该脚本的类型无法播放。
+                case MyMediaPlayerState.FAILED:
                     this.lblPlayInfo.Text = "播放失败";
                     break;
-                case 5://媒体播放结束。
+                case MyMediaPlayerState.SEEKING:
                     this.lblPlayInfo.Text = "";
                     break;
-                case 3://正在播放
+                case MyMediaPlayerState.PLAYING:
                     this.timerPlayBandWidth.Enabled = true;
                     playstart();
                     this.lblPlayInfo.Text = "正在播放";
                     break;
-                case 2://正在缓冲
+                case MyMediaPlayerState.BUFFERING:
                     this.lblPlayInfo.Text = "正在缓冲";
                     this.waitPic.Visible = true;
                     break;
-                case 1://正在连接媒体。
+                case MyMediaPlayerState.CONTACTING:
                     this.lblPlayInfo.Text = "正在连接...";
                     this.waitPic.Visible = true;
                     break;
-                case 0://处于未定义状态。
+                case MyMediaPlayerState.STOPPED:
                     playstop();
                     this.lblPlayInfo.Text = "播放停止";
                     break;
-                case 4://播放器已停止。
+                case MyMediaPlayerState.PAUSED:
                     break;
             }
         }
@@ -225,7 +225,7 @@ namespace talviRa
         //treemenu
         private void treeViewList_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            if (e.Node.Parent.Tag.Equals("0199"))
+            if (e.Node.Parent.Tag.Equals(Constants.RADIOLIST_ID_ZIDINGYI))
             {
                 _tmpNodeText = e.Node.Text;
                 e.Node.Text = "";
@@ -304,7 +304,7 @@ namespace talviRa
                 foreach (XmlNode xNode in xNodeList)
                 {
                     XmlElement xElement = (XmlElement)xNode;
-                    if (xElement.GetAttribute("id").Equals("0199"))
+                    if (xElement.GetAttribute("id").Equals(Constants.RADIOLIST_ID_ZIDINGYI))
                     {
                         int tmpId;
                         if (xElement.ChildNodes.Count > 0)
@@ -316,7 +316,7 @@ namespace talviRa
                         {
                             tmpId = 1;
                         }
-                        newId = "0199" + tmpId;
+                        newId = Constants.RADIOLIST_ID_ZIDINGYI + tmpId;
 
                         XmlElement xEle = xDom.CreateElement("radiolist");
                         xEle.SetAttribute("id", newId);
@@ -345,7 +345,7 @@ namespace talviRa
                 e.Cancel = true;
             }
 
-            if (!treeMenuId.Substring(0, 4).Equals("0199"))
+            if (!treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
             {
                 e.Cancel = true;
             }
@@ -398,8 +398,8 @@ namespace talviRa
             {
                 string treeMenuId = treeViewList.SelectedNode.Tag.ToString();
 
-                if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals("0199"))
-                    || treeMenuId.Substring(0, 4).Equals("0102"))
+                if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
+                    || treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_WODESHOUCANG))
                 {
                     DeleteRadioList();
                 }
@@ -417,8 +417,8 @@ namespace talviRa
                 if (node != null)
                 {
                     string treeMenuId = node.Tag.ToString();
-                    if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals("0199"))
-                    || treeMenuId.Substring(0, 4).Equals("0102"))
+                    if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
+                    || treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_WODESHOUCANG))
                     {
                         DataGridViewSelectedRowCollection tmpdgvRowCollection = (DataGridViewSelectedRowCollection)e.Data.GetData(typeof(DataGridViewSelectedRowCollection));
                         AddList2Folder(treeMenuId, tmpdgvRowCollection);
@@ -438,8 +438,8 @@ namespace talviRa
                 if (node != null)
                 {
                     string treeMenuId = node.Tag.ToString();
-                    if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals("0199"))
-                    || treeMenuId.Substring(0, 4).Equals("0102"))
+                    if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
+                    || treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_WODESHOUCANG))
                     {
                         e.Effect = DragDropEffects.Copy;
                     }
@@ -460,8 +460,8 @@ namespace talviRa
         {
             string treeMenuId = treeViewList.SelectedNode.Tag.ToString();
 
-            if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals("0199"))
-                    || treeMenuId.Substring(0, 4).Equals("0102"))
+            if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
+                    || treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_WODESHOUCANG))
             {
                 menuItemRadioListAdd.Enabled = true;
                 if (dataGridViewMain.SelectedRows.Count == 0)
@@ -518,7 +518,6 @@ namespace talviRa
 
                 int rowIndex = this.dataGridViewMain.Rows.Add();
                 DataGridViewRow dgvRow = this.dataGridViewMain.Rows[rowIndex];
-                DataGridViewImageCell dcPlayCell = (DataGridViewImageCell)dgvRow.Cells["colPlay"];
                 dgvRow.Cells["colPlay"].Value = null;
                 dgvRow.Cells["colName"].Value = mRadioInfo.Name;
                 dgvRow.Cells["colStreamrate"].Value = mRadioInfo.Streamrate;
@@ -602,8 +601,8 @@ namespace talviRa
         {
             string treeMenuId = treeViewList.SelectedNode.Tag.ToString();
 
-            if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals("0199"))
-                || treeMenuId.Substring(0, 4).Equals("0102"))
+            if ((treeMenuId.Length > 4 && treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_ZIDINGYI))
+                || treeMenuId.Substring(0, 4).Equals(Constants.RADIOLIST_ID_WODESHOUCANG))
             {
                 ArrayList deleteIds = new ArrayList();
                 for (int i = dataGridViewMain.SelectedRows.Count - 1; i >= 0; i--)
@@ -661,7 +660,6 @@ namespace talviRa
             {
                 int rowIndex = this.dataGridViewMain.Rows.Add();
                 DataGridViewRow dgvRow = this.dataGridViewMain.Rows[rowIndex];
-                DataGridViewImageCell dcPlayCell = (DataGridViewImageCell)dgvRow.Cells["colPlay"];
                 dgvRow.Cells["colId"].Value = mri.Id;
                 dgvRow.Cells["colPlay"].Value = null;
                 dgvRow.Cells["colName"].Value = mri.Name;
@@ -701,22 +699,22 @@ namespace talviRa
                 {
                     if ((tmpdgvr.State & DataGridViewElementStates.Selected) != 0)
                     {
-                        tmpdgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_off_selected");
+                        tmpdgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_off_selected");
                     }
                     else
                     {
-                        tmpdgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_off");
+                        tmpdgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_off");
                     }
                 }
                 else if (tmpdgvr.Cells["colPlayStatus"].Value.ToString().Equals(Constants.PLAY_STATUS_PLAYING))
                 {
                     if ((tmpdgvr.State & DataGridViewElementStates.Selected) != 0)
                     {
-                        tmpdgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_on_selected");
+                        tmpdgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_on_selected");
                     }
                     else
                     {
-                        tmpdgvr.Cells["colPlay"].Value = (Image)this._rm.GetObject("speaker_on");
+                        tmpdgvr.Cells["colPlay"].Value = this._rm.GetObject("speaker_on");
                     }
                 }
             }

@@ -423,11 +423,11 @@ namespace talviRa
         {
             if (onFlg)
             {
-                pnlSearch.BackgroundImage = (Image)_rm.GetObject("txt_search_hover"); ;
+                pnlSearch.BackgroundImage = (Image)_rm.GetObject("txt_search_hover");
             }
             else
             {
-                pnlSearch.BackgroundImage = (Image)_rm.GetObject("txt_search_none"); ;
+                pnlSearch.BackgroundImage = (Image)_rm.GetObject("txt_search_none");
             }
         }
 

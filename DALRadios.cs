@@ -177,9 +177,8 @@ namespace talviRa
 
                 //対象番号を収める部分まで移行する。
 
-                string path = _datafile_radiosinfo;
                 int seekIndex = 0;
-                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                using (FileStream fs = new FileStream(_datafile_radiosinfo, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                 {
                     using (BinaryReader br = new BinaryReader(fs))
                     {
@@ -201,7 +200,7 @@ namespace talviRa
 
                 //ユーザー固有情報を格納する。
 
-                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                using (FileStream fs = new FileStream(_datafile_radiosinfo, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                 {
                     fs.Seek(seekIndex, SeekOrigin.Begin);
                     using (BinaryWriter bw = new BinaryWriter(fs))
@@ -366,8 +365,7 @@ namespace talviRa
 
             if (File.Exists(_datafile_radiosinfo))
             {
-                string path = _datafile_radiosinfo;
-                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                using (FileStream fs = new FileStream(_datafile_radiosinfo, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                 {
                     using (BinaryReader reader = new BinaryReader(fs))
                     {

@@ -306,7 +306,7 @@ namespace talviRa
                 tn.SelectedImageKey = xe.GetAttribute("icon_select");
                 tn.Tag = xe.GetAttribute("id");
 
-                if (app.Default.radiolistId.Equals(xe.GetAttribute("id").ToString()))
+                if (app.Default.radiolistId.Equals(xe.GetAttribute("id")))
                 {
                     treeViewList.SelectedNode = tn;
                 }

@@ -151,7 +151,6 @@ namespace talviRa
 
         private void addTime(string id, int timeCnt)
         {
-            string filePath = System.IO.Path.Combine(Constants.CURRENT_DATA_DIR, "data\\radios.dat");
             ModelRadioInfo mRadioInfo = DALRadios.SelectRadioInfoById(id);
             mRadioInfo.PlayCnt = mRadioInfo.PlayCnt + 1;
             mRadioInfo.PlayTime = mRadioInfo.PlayTime + timeCnt;
@@ -168,7 +167,7 @@ namespace talviRa
                 }
             }
 
-            filePath = System.IO.Path.Combine(Constants.CURRENT_DATA_DIR, "data\\pl.dat");
+            string filePath = System.IO.Path.Combine(Constants.CURRENT_DATA_DIR, "data\\pl.dat");
             FileStream fs = new FileStream(filePath, FileMode.Append);
             string content = id + "," + mRadioInfo.PlayCnt + "," + mRadioInfo.PlayTime + "\r\n";
             byte[] byteContent = new UTF8Encoding().GetBytes(content);

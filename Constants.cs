@@ -3,7 +3,7 @@ using System;
 namespace talviRa
 {
 	/// <summary>
-	/// Contantsパラメータクラスです。
+	/// Constantsパラメータクラスです。
 	/// </summary>
 	public static class Constants
 	{

@@ -8,7 +8,7 @@ namespace talviRa
     /// 默认隐藏WMP和Real的控制面板及其它组件，由用户自己的程序来自定义播放和停止界面。
     /// 播放时调用Play()方法播放mediaFileName路径下的音频或视频文件，停止播放调用Stop()方法。
     /// 设置音量调用SetVolume()方法。
-    /// 通过BufferingEvent和StatueChangeEvent事件进行缓冲监视和状态改变。
+    /// 通过BufferingEvent和StateChangeEvent事件进行缓冲监视和状态改变。
     /// </summary>
     public partial class MyMediaPlayer : UserControl
     {
